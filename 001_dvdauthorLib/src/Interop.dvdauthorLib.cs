@@ -104,6 +104,74 @@ namespace dvdauthorLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(19)]
         public virtual extern int BuildDVDImage();
+
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern string OutputDir
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern bool EnableAutoNextTitle
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        /// <summary>
+        /// The component's licence key, checked by the component itself.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        public virtual extern string LicenseKey
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+        
+        /// <summary>
+        /// The runtime adds and removes these handlers through _DdvdauthorEvents_EventProvider,
+        /// named on _DdvdauthorEvents_Event.
+        /// </summary>
+        public virtual extern event _DdvdauthorEvents_TotalProcessingEventHandler TotalProcessing;
+        
+        public virtual extern event _DdvdauthorEvents_OnCompletedEventHandler OnCompleted;
+    }
+    
+    /// <summary>
+    /// The coclass interface: same Guid as _Ddvdauthor, and "new dvdauthor()" creates a
+    /// dvdauthorClass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("5C167BC9-26EC-44CF-A8FB-A4343FFD3F1B")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(dvdauthorClass))]
+    public interface dvdauthor : _Ddvdauthor, _DdvdauthorEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// The managed view of _DdvdauthorEvents: the runtime routes add and remove to
+    /// _DdvdauthorEvents_EventProvider.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DdvdauthorEvents), typeof(_DdvdauthorEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _DdvdauthorEvents_Event
+    {
+        
+        event _DdvdauthorEvents_TotalProcessingEventHandler TotalProcessing;
+        
+        event _DdvdauthorEvents_OnCompletedEventHandler OnCompleted;
     }
     
     /// <summary>
@@ -383,6 +451,41 @@ namespace dvdauthorLib
             this.Finalize();
             global::System.GC.SuppressFinalize(this);
         }
+        
+        /// <summary>
+        /// Unadvises every sink still in the list and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count=this.m_aEventSinkHelpers.Count;
+                    int index=0;
+                    if ((index < count))
+                    {
+                        do
+                        {
+                            _DdvdauthorEvents_SinkHelper sinkHelper=((_DdvdauthorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < count));
+                    }
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception )
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
     }
 
     /// <summary>
@@ -500,5 +603,30 @@ namespace dvdauthorLib
         [System.Runtime.InteropServices.DispIdAttribute(19)]
         [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         int BuildDVDImage();
+
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        string OutputDir
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        bool EnableAutoNextTitle
+        {
+            get;
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        string LicenseKey
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            set;
+        }
     }
 }

@@ -416,6 +416,45 @@ namespace VIDEOEDITLib
     }
 
     /// <summary>
+    /// The coclass interface: it shares the Guid of _DVideoEdit, and "new VideoEdit()" creates a
+    /// VideoEditClass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("68F9B425-6EA2-4365-A956-83B5A396EBBF")]
+    [System.Runtime.InteropServices.CoClass(typeof(VideoEditClass))]
+    public interface VideoEdit : _DVideoEdit, _DVideoEditEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The managed view of _DVideoEditEvents. The runtime routes adding and removing a handler to
+    /// _DVideoEditEvents_EventProvider, which advises one sink per handler.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_DVideoEditEvents), typeof(_DVideoEditEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _DVideoEditEvents_Event
+    {
+        event _DVideoEditEvents_CompleteEventHandler Complete;
+
+        event _DVideoEditEvents_ProcessingEventHandler Processing;
+
+        event _DVideoEditEvents_OnPlayingEventHandler OnPlaying;
+
+        event _DVideoEditEvents_ClickEventHandler Click;
+
+        event _DVideoEditEvents_DblClickEventHandler DblClick;
+    }
+
+    /// <summary>
+    /// The effect identifier taken by AddEffect. No member name appears in these files, so the
+    /// values are passed as numbers, for example (MYEFFECT)1.
+    /// </summary>
+    public enum MYEFFECT
+    {
+    }
+
+    /// <summary>
     /// ComVisible(false) keeps these delegates out of anything exported to COM; they exist only for
     /// managed handlers. Each has the same parameters as the event method it is named after.
     /// </summary>

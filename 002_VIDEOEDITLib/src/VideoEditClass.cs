@@ -32,19 +32,19 @@ namespace VIDEOEDITLib
         /// matching member of the dispatch interface. The file path is marshaled as a BSTR, while
         /// the start and stop values go across as plain doubles.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x38)]
         public virtual extern bool AddAudio([MarshalAs(UnmanagedType.BStr)] string strFile, double iAudioStart, double iAudioStop);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x61)]
         public virtual extern bool AddAudioWithSlowMotion([MarshalAs(UnmanagedType.BStr)] string strFile, double iAudioStart, double iAudioStop, double iSlowMotionRate);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x52)]
         public virtual extern bool AddAudioWithTran([MarshalAs(UnmanagedType.BStr)] string strFile, double iAudioStart, double iAudioStop, double iTranDuration);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x44)]
         public virtual extern bool AddBgAudio([MarshalAs(UnmanagedType.BStr)] string strFile, double iAudioStart, double iAudioStop);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x3a)]
         public virtual extern bool AddBgVideo([MarshalAs(UnmanagedType.BStr)] string strFile, double iVideoStart, double iVideoStop, short iStretchMode);
         /// <summary>
@@ -52,78 +52,78 @@ namespace VIDEOEDITLib
         /// travel as four separate strings rather than typed values, so numeric settings must be
         /// formatted into text before the call, and every one of the four still needs an argument.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x4a)]
         public virtual extern bool AddEffect(MYEFFECT iEffectID, double iStart, double iStop, [MarshalAs(UnmanagedType.BStr)] string strParam1, [MarshalAs(UnmanagedType.BStr)] string strParam2, [MarshalAs(UnmanagedType.BStr)] string strParam3, [MarshalAs(UnmanagedType.BStr)] string strParam4);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x39)]
         public virtual extern bool AddVideo([MarshalAs(UnmanagedType.BStr)] string strFile, double iVideoStart, double iVideoStop, short iStretchMode);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x60)]
         public virtual extern bool AddVideoWithSlowMotion([MarshalAs(UnmanagedType.BStr)] string strFile, double iVideoStart, double iVideoStop, short iStretchMode, double iSlowMotionRate);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x51)]
         public virtual extern bool AddVideoWithTran([MarshalAs(UnmanagedType.BStr)] string strFile, double iVideoStart, double iVideoStop, short iStretchMode, short iInsertTranID, double iTranDuration);
         /// <summary>
         /// DispId -552 is the standard ActiveX about-box dispatch identifier, unlike the positive
         /// custom numbers used by the other members.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(-552)]
         public virtual extern void AboutBox();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x34)]
         public virtual extern void Cancel();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x45)]
         public virtual extern bool GetAudioStream([MarshalAs(UnmanagedType.BStr)] string strFileName);
         /// <summary>
         /// The frame comes back as a plain 32-bit int rather than an object, so the marshaler does
         /// no wrapping or cleanup for whatever that value refers to.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x46)]
         public virtual extern int GetFrame2HBitmap([MarshalAs(UnmanagedType.BStr)] string strInputFile, double iSecond);
         /// <summary>
         /// The result is marshaled as an interface pointer into a stdole StdPicture, the OLE
         /// picture type, which is the same type ReleasePictureBox accepts.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x47)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern StdPicture GetFrame2Picture([MarshalAs(UnmanagedType.BStr)] string strInputFile, double iSecond);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x4b)]
         public virtual extern bool GetFrame([MarshalAs(UnmanagedType.BStr)] string strInputFile, double iSecond, [MarshalAs(UnmanagedType.BStr)] string strImageFile, short iOutputFileType);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x3b)]
         public virtual extern short GetFileHeight([MarshalAs(UnmanagedType.BStr)] string strFileName);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x35)]
         public virtual extern double GetFileDuration([MarshalAs(UnmanagedType.BStr)] string strFileName);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x3d)]
         public virtual extern double GetFileFrameRate([MarshalAs(UnmanagedType.BStr)] string strFileName);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x48)]
         public virtual extern int GetFrameBySize2HBitmap([MarshalAs(UnmanagedType.BStr)] string strInputFile, double iSecond, int iWidth, int iHeight);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x49)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern StdPicture GetFrameBySize2Picture([MarshalAs(UnmanagedType.BStr)] string strInputFile, double iSecond, int iWidth, int iHeight);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x4d)]
         public virtual extern bool GetFrameBySize([MarshalAs(UnmanagedType.BStr)] string strInputFile, double iSecond, [MarshalAs(UnmanagedType.BStr)] string strImageFile, int iWidth, int iHeight, short iOutputFileType);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x4f)]
         public virtual extern double GetPos();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x36)]
         public virtual extern double GetTotalDuration();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x3c)]
         public virtual extern short GetFileWidth([MarshalAs(UnmanagedType.BStr)] string strFileName);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x3e)]
         public virtual extern void InitControl();
         /// <summary>
@@ -131,65 +131,65 @@ namespace VIDEOEDITLib
         /// component must fit the short range. The time window uses doubles like the clip methods,
         /// and bFade is passed as a plain bool.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x58)]
         public virtual extern bool OverlayAddImage([MarshalAs(UnmanagedType.BStr)] string strImage, int iXPos, int iYPos, short iTranR, short iTranG, short iTranB, double iStartTime, double iEndTime, bool bFade);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x59)]
         public virtual extern bool OverlayAddText([MarshalAs(UnmanagedType.BStr)] string strText, int iXPos, int iYPos, double iStartTime, double iEndTime, bool bFade);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(90)]
         public virtual extern void OverlayDelAll();
         /// <summary>
         /// The OverlaySet methods return void, so unlike OverlayAddImage and OverlayAddText they
         /// give no flag to check, and a rejected setting cannot show up in a return value.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x54)]
         public virtual extern void OverlaySetFont([MarshalAs(UnmanagedType.BStr)] string strFontName, short iFontSize, short iStyle);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x57)]
         public virtual extern void OverlaySetSpeed(short iPixelPerFrame);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x53)]
         public virtual extern void OverlaySetState(short iType);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x5b)]
         public virtual extern void OverlaySetTextScrollDir(short iType);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x56)]
         public virtual extern void OverlaySetTextShadow(bool bValue);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x55)]
         public virtual extern void OverlaySetTextColor(short iRed, short iGreen, short iBlue, short iAlpha);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x5c)]
         public virtual extern void OverlaySetTextBgColor(short iRed, short iGreen, short iBlue, short iAlpha);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x41)]
         public virtual extern void Pause();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x42)]
         public virtual extern void Play();
         /// <summary>
         /// Takes a StdPicture, the same interface type returned by GetFrame2Picture and
         /// GetFrameBySize2Picture, and passes it back as an interface pointer.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x4c)]
         public virtual extern void ReleasePictureBox([MarshalAs(UnmanagedType.Interface)] StdPicture pic);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x5d)]
         public virtual extern bool RMLoadProfiles([MarshalAs(UnmanagedType.BStr)] string strPathofRMdll);
         /// <summary>
         /// Names are fetched by a short index, the same type that RMProfilesCount returns, so a
         /// loop bounded by that count needs no conversion.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x5f)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string RMProfileName(short iProfileIndex);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x5e)]
         public virtual extern short RMProfilesCount();
         /// <summary>
@@ -197,30 +197,38 @@ namespace VIDEOEDITLib
         /// file name. Save2MP3 adds an int sample rate and a short bit rate. Save2Wave adds short
         /// channels, int samples per second and short bits per sample. Each returns a bool.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x33)]
         public virtual extern bool Save([MarshalAs(UnmanagedType.BStr)] string strFileName);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x50)]
         public virtual extern bool Save2MP3([MarshalAs(UnmanagedType.BStr)] string strOutputFile, int iMP3SampleRate, short iMP3BitRate);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x40)]
         public virtual extern bool Save2WMA([MarshalAs(UnmanagedType.BStr)] string strFileName);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x43)]
         public virtual extern bool Save2Wave([MarshalAs(UnmanagedType.BStr)] string strOutputFile, short iChannels, int iSamplesPerSec, short iBitsPerSample);
         /// <summary>
         /// Position is a double in both SetPos and GetPos, so a value read from GetPos can be
         /// passed back unchanged.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x4e)]
         public virtual extern void SetPos(double fPos);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x3f)]
         public virtual extern void Stop();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime, PreserveSig=true)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x37)]
         public virtual extern bool Preview();
+        /// <summary>
+        /// The runtime adds and removes these handlers through _DVideoEditEvents_EventProvider.
+        /// </summary>
+        public virtual extern event _DVideoEditEvents_CompleteEventHandler Complete;
+        public virtual extern event _DVideoEditEvents_ProcessingEventHandler Processing;
+        public virtual extern event _DVideoEditEvents_OnPlayingEventHandler OnPlaying;
+        public virtual extern event _DVideoEditEvents_ClickEventHandler Click;
+        public virtual extern event _DVideoEditEvents_DblClickEventHandler DblClick;
     }
 }

@@ -219,7 +219,7 @@ namespace Stubs
 
         /// <summary>
         /// Refuses an empty file name or timeline; else writes the output, fires Processing per clip
-        /// with its end on the timeline, then Complete.
+        /// with its end on the timeline, in timeline order, then Complete.
         /// </summary>
         private bool SaveAs(string file, Action<string> write)
         {
@@ -229,7 +229,7 @@ namespace Stubs
             }
             write(file);
             double total = GetTotalDuration();
-            clips.ForEach(clip => Events.Fire<_DVideoEditEvents>(sink => sink.Processing(clip.TimelineEnd, total)));
+            clips.OrderBy(clip => clip.TimelineEnd).ToList().ForEach(clip => Events.Fire<_DVideoEditEvents>(sink => sink.Processing(clip.TimelineEnd, total)));
             Events.Fire<_DVideoEditEvents>(sink => sink.Complete());
             return true;
         }

@@ -151,6 +151,7 @@ namespace Tests
             Assert.True(edit.AddVideo(MakeFile("a.mpg"), 0, 4, 0));
             Assert.True(edit.AddVideoWithTran(MakeFile("b.mpg"), 1, 3, 0, 1, 1));
             Assert.True(edit.AddVideoWithSlowMotion(MakeFile("c.mpg"), 0, 1, 0, 3));
+            Assert.True(edit.AddAudio(MakeFile("d.wav"), 0, 2));
             Assert.True(edit.AddEffect((MYEFFECT)1, 0, 2, "", "", "", ""));
             Assert.True(edit.OverlayAddText("title", 10, 10, 0, 3, true));
             List<string> events = new List<string>();
@@ -167,7 +168,7 @@ namespace Tests
             edit.Play();
             Assert.True(edit.Save2Wave(wave, 2, 8000, 16));
 
-            Assert.Equal(new[] { "playing 2.5", "4/9", "6/9", "9/9", "complete" }, events);
+            Assert.Equal(new[] { "playing 2.5", "2/9", "4/9", "6/9", "9/9", "complete" }, events);
             Assert.Equal(9, edit.GetFileDuration(wave));
         }
 

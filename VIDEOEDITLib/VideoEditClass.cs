@@ -16,14 +16,14 @@ namespace VIDEOEDITLib
 
     /// <summary>
     /// ComImport with this GUID means that constructing the class creates the native object, not a
-    /// managed one. ClassInterface value 0 is ClassInterfaceType.None, so no class interface is
-    /// generated and callers reach members through the implemented interfaces. TypeLibType 0x26
-    /// combines the creatable, licensed and control flags. The ComSourceInterfaces string is a
+    /// managed one. With ClassInterfaceType.None no class interface is generated and callers
+    /// reach members through the implemented interfaces. TypeLibType combines the creatable,
+    /// licensed and control flags. The ComSourceInterfaces string is a
     /// null-separated list ending in a double null, and it names the one event interface that
     /// _DVideoEditEvents_Event exposes to .NET handlers.
     /// </summary>
     [ComImport, Guid("57D9AF4C-23BA-47EC-A40B-2DA79641B285")]
-    [TypeLibType((short) 0x26), ClassInterface((short) 0), ComSourceInterfaces("VIDEOEDITLib._DVideoEditEvents\0\0")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("VIDEOEDITLib._DVideoEditEvents\0\0")]
     public class VideoEditClass : _DVideoEdit, VideoEdit, _DVideoEditEvents_Event
     {
         /// <summary>

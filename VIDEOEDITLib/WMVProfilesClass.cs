@@ -10,10 +10,10 @@ namespace VIDEOEDITLib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// TypeLibType 2 is the creatable flag alone, without the control flags on VideoEditClass, and
+    /// TypeLibType is the creatable flag alone, without the control flags on VideoEditClass, and
     /// no event source is declared.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), Guid("51F9D109-B50D-48B9-ACB3-C950CA24EBFA"), TypeLibType((short) 2)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("51F9D109-B50D-48B9-ACB3-C950CA24EBFA"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class WMVProfilesClass : IWMVProfiles, WMVProfiles
     {
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
@@ -36,7 +36,7 @@ namespace VIDEOEDITLib
     /// The dispatch interface of WMVProfilesClass. No Guid for it appears in these files: this one
     /// is freshly made, not the component's.
     /// </summary>
-    [ComImport, Guid("BE34FA1C-5773-4795-A232-292E33A0312A"), TypeLibType((short) 0x1000), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport, Guid("BE34FA1C-5773-4795-A232-292E33A0312A"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IWMVProfiles
     {
         [DispId(2)]

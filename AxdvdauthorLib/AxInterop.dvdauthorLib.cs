@@ -185,8 +185,7 @@ namespace AxdvdauthorLib
             }
             // The boolean result comes straight from the ActiveX control; this wrapper does not
             // check the file path.
-            bool returnValue = ocx.AddMainMenu(strMPEGFile);
-            return returnValue;
+            return ocx.AddMainMenu(strMPEGFile);
         }
         
         /// <summary>
@@ -199,8 +198,7 @@ namespace AxdvdauthorLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddTitle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.AddTitle(strMPEGFile);
-            return returnValue;
+            return ocx.AddTitle(strMPEGFile);
         }
         
         /// <summary>
@@ -215,8 +213,7 @@ namespace AxdvdauthorLib
             }
             // The four coordinates and the jump title are passed through unchanged; any range
             // checks are left to the ActiveX control.
-            bool returnValue = ocx.AddMainMenuButton(iLeft, iTop, iRight, iBottom, iJumpTitleNo);
-            return returnValue;
+            return ocx.AddMainMenuButton(iLeft, iTop, iRight, iBottom, iJumpTitleNo);
         }
         
         /// <summary>
@@ -231,8 +228,7 @@ namespace AxdvdauthorLib
             }
             // Six values are sent in pairs of colour index and transparency for the normal,
             // selected and active button states, in that order.
-            bool returnValue = ocx.SetMainMenuButtonColor(iNormalBtnClrIndex, iNormalBtnTransValue, iSelectedBtnClrIndex, iSelectedBtnTransValue, iActiveBtnClrIndex, iActiveBtnTransValue);
-            return returnValue;
+            return ocx.SetMainMenuButtonColor(iNormalBtnClrIndex, iNormalBtnTransValue, iSelectedBtnClrIndex, iSelectedBtnTransValue, iActiveBtnClrIndex, iActiveBtnTransValue);
         }
         
         /// <summary>
@@ -245,8 +241,7 @@ namespace AxdvdauthorLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetTitleCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short returnValue = ocx.GetTitleCount();
-            return returnValue;
+            return ocx.GetTitleCount();
         }
         
         /// <summary>
@@ -259,8 +254,7 @@ namespace AxdvdauthorLib
             {
                 throw new AxHost.InvalidActiveXStateException("RemoveTitle", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.RemoveTitle(iTitleIndex);
-            return returnValue;
+            return ocx.RemoveTitle(iTitleIndex);
         }
         
         /// <summary>
@@ -286,8 +280,7 @@ namespace AxdvdauthorLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMainMenuButtonCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short returnValue = ocx.GetMainMenuButtonCount();
-            return returnValue;
+            return ocx.GetMainMenuButtonCount();
         }
         
         /// <summary>
@@ -300,8 +293,7 @@ namespace AxdvdauthorLib
             {
                 throw new AxHost.InvalidActiveXStateException("RemoveMainMenuButton", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.RemoveMainMenuButton(iButtonIndex);
-            return returnValue;
+            return ocx.RemoveMainMenuButton(iButtonIndex);
         }
         
         /// <summary>
@@ -328,8 +320,7 @@ namespace AxdvdauthorLib
                 throw new AxHost.InvalidActiveXStateException("AddTitleChapter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // Returns the control's int result as is, with no meaning added here.
-            int returnValue = ocx.AddTitleChapter(iTitleIndex, fChapterStartTime);
-            return returnValue;
+            return ocx.AddTitleChapter(iTitleIndex, fChapterStartTime);
         }
         
         /// <summary>
@@ -342,8 +333,7 @@ namespace AxdvdauthorLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddMainMenuBitmapButton", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = ocx.AddMainMenuBitmapButton(strBmpFile, iLeft, iTop, iJumpTitleNo);
-            return returnValue;
+            return ocx.AddMainMenuBitmapButton(strBmpFile, iLeft, iTop, iJumpTitleNo);
         }
         
         /// <summary>
@@ -358,8 +348,7 @@ namespace AxdvdauthorLib
             }
             // The int result is returned unchanged. Progress and completion arrive separately
             // through TotalProcessing and OnCompleted.
-            int returnValue = ocx.BuildDVDImage();
-            return returnValue;
+            return ocx.BuildDVDImage();
         }
         
         /// <summary>
@@ -483,17 +472,15 @@ namespace AxdvdauthorLib
         {
             // Both positions are passed through unchanged as doubles; any scaling or range is
             // decided by the ActiveX control.
-            _DdvdauthorEvents_TotalProcessingEvent e = new _DdvdauthorEvents_TotalProcessingEvent(iCurrentPos, iOverallPos);
             // Sender is the parent wrapper, so handlers receive the form-hosted control rather
             // than this sink object.
-            this.parent.RaiseOnTotalProcessing(this.parent, e);
+            this.parent.RaiseOnTotalProcessing(this.parent, new _DdvdauthorEvents_TotalProcessingEvent(iCurrentPos, iOverallPos));
         }
         
         public virtual void OnCompleted()
         {
-            System.EventArgs e = new System.EventArgs();
             // The COM event carries no data, so an empty EventArgs is created for each call.
-            this.parent.RaiseOnOnCompleted(this.parent, e);
+            this.parent.RaiseOnOnCompleted(this.parent, new System.EventArgs());
         }
     }
     

@@ -38,19 +38,19 @@ namespace VIDEOEDITLib
             }
         }
 
-        public void Processing(double a, double b)
+        public void Processing(double iCurPos, double iDuration)
         {
             if ((this.m_ProcessingDelegate != null))
             {
-                this.m_ProcessingDelegate(a, b);
+                this.m_ProcessingDelegate(iCurPos, iDuration);
             }
         }
 
-        public void OnPlaying(double a)
+        public void OnPlaying(double iCurrent)
         {
             if ((this.m_OnPlayingDelegate != null))
             {
-                this.m_OnPlayingDelegate(a);
+                this.m_OnPlayingDelegate(iCurrent);
             }
         }
 
@@ -91,11 +91,9 @@ namespace VIDEOEDITLib
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // The Guid of _DVideoEditEvents, the outgoing interface the control fires through.
             System.Guid eventsInterfaceId = new System.Guid("E050DEB5-639A-4730-80BC-A25AE602259D");
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
-            this.m_ConnectionPoint = connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -112,9 +110,7 @@ namespace VIDEOEDITLib
                     this.Init();
                 }
                 _DVideoEditEvents_SinkHelper sinkHelper = new _DVideoEditEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 setDelegate(sinkHelper);
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }

@@ -220,11 +220,11 @@ namespace dvdauthorLib
         /// Called by the component through dispatch id 1. With no delegate set, the call is dropped
         /// silently.
         /// </summary>
-        public void TotalProcessing(double a, double b)
+        public void TotalProcessing(double iCurrentPos, double iOverallPos)
         {
             if ((this.m_TotalProcessingDelegate != null))
             {
-                this.m_TotalProcessingDelegate(a, b);
+                this.m_TotalProcessingDelegate(iCurrentPos, iOverallPos);
                 return;
             }
         }
@@ -272,14 +272,12 @@ namespace dvdauthorLib
         
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint=null;
             // This must match the Guid on _DdvdauthorEvents, the outgoing interface the component
             // fires through.
             System.Guid eventsInterfaceId=new System.Guid("D1E03A4E-9C95-4358-9C3D-2EEC3544C0C0");
-            // If the component exposes no connection point for this interface, connectionPoint
+            // If the component exposes no connection point for this interface, m_ConnectionPoint
             // stays null and the Advise call that follows fails.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
-            this.m_ConnectionPoint = connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out this.m_ConnectionPoint);
             // Creating the list only here ties its lifetime to the connection point: both are null
             // together or set together.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -302,14 +300,12 @@ namespace dvdauthorLib
                         this.Init();
                     }
                     _DdvdauthorEvents_SinkHelper sinkHelper=new _DdvdauthorEvents_SinkHelper ();
-                    int cookie=0;
                     // Each subscriber gets its own sink and its own Advise call, so the component
                     // calls back once per handler rather than through one shared multicast
                     // delegate.
-                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    // The cookie is what Unadvise needs later, so it must be stored on the sink
-                    // that was advised.
-                    sinkHelper.m_dwCookie = cookie;
+                    // The cookie is what Unadvise needs later, so it is stored on the sink that
+                    // is advised.
+                    this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_TotalProcessingDelegate = value;
                     this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -378,12 +374,10 @@ namespace dvdauthorLib
                         this.Init();
                     }
                     _DdvdauthorEvents_SinkHelper sinkHelper=new _DdvdauthorEvents_SinkHelper ();
-                    int cookie=0;
                     // The completion sink is advised on the same connection point as progress
                     // sinks. Each sink holds only one of the two delegates, and the other stays
                     // null.
-                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_OnCompletedDelegate = value;
                     this.m_aEventSinkHelpers.Add(sinkHelper);
                 }

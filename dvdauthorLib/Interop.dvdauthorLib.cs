@@ -225,7 +225,6 @@ namespace dvdauthorLib
             if ((this.m_TotalProcessingDelegate != null))
             {
                 this.m_TotalProcessingDelegate(iCurrentPos, iOverallPos);
-                return;
             }
         }
         
@@ -238,7 +237,6 @@ namespace dvdauthorLib
             if ((this.m_OnCompletedDelegate != null))
             {
                 this.m_OnCompletedDelegate();
-                return;
             }
         }
 
@@ -247,7 +245,6 @@ namespace dvdauthorLib
             this.m_dwCookie = 0;
             this.m_TotalProcessingDelegate = null;
             this.m_OnCompletedDelegate = null;
-            return;
         }
     }
     
@@ -281,7 +278,6 @@ namespace dvdauthorLib
             // Creating the list only here ties its lifetime to the connection point: both are null
             // together or set together.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
-            return;
         }
         
         public event _DdvdauthorEvents_TotalProcessingEventHandler TotalProcessing
@@ -437,7 +433,6 @@ namespace dvdauthorLib
         public _DdvdauthorEvents_EventProvider(object RCWin)
         {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(RCWin));
-            return;
         }
         
         public void Dispose()

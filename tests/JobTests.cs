@@ -1,5 +1,5 @@
-// One test per job (J1-J6 in ../shared/PLAN.md), through the project's own classes joined to the
-// stand-ins from stubs/ as the example joins them.
+// One test per job the library does, through the project's own classes joined to the stand-ins
+// from stubs/ as the example joins them.
 namespace Tests
 {
     using System;
@@ -57,7 +57,7 @@ namespace Tests
     public class JobTests : TestFolder
     {
         [Fact]
-        public void J1_AuthorsADvdWithProgressAndCompletion()
+        public void AuthorsADvdWithProgressAndCompletion()
         {
             DvdAuthorStandIn component = MakeDvd(2);
             _Ddvdauthor dvd = component;
@@ -87,7 +87,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J2_EditsTheProject()
+        public void EditsTheProject()
         {
             _Ddvdauthor dvd = MakeDvd(3);
             dvd.AddMainMenuButton(0, 0, 10, 10, 1);
@@ -105,7 +105,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_RemovingAHandlerDetachesOnlyTheFirstEqualOne()
+        public void RemovingAHandlerDetachesOnlyTheFirstEqualOne()
         {
             DvdAuthorStandIn component = MakeDvd(1);
             List<string> calls = new List<string>();
@@ -122,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J4_HostedControlRaisesTheComponentsEventsAsSender()
+        public void HostedControlRaisesTheComponentsEventsAsSender()
         {
             DvdAuthorStandIn component = MakeDvd(2);
             using (Axdvdauthor control = new Axdvdauthor())
@@ -144,7 +144,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J5_EditsVideoAndSavesAWaveWithEvents()
+        public void EditsVideoAndSavesAWaveWithEvents()
         {
             VideoEditStandIn component = new VideoEditStandIn();
             _DVideoEdit edit = component;
@@ -173,7 +173,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J6_LooksUpAWmvProfile()
+        public void LooksUpAWmvProfile()
         {
             IWMVProfiles profiles = new WMVProfilesStandIn();
             short index = profiles.FindWMVProfile("audio for fm radio quality (64 kbps)");
